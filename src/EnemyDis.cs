@@ -20,10 +20,10 @@ public class EnemyDis : MonoBehaviour {
 	void Update () {
 		
 		 //1.取key
-		Vector3 pool = player.transform.position;
+		Vector3 pop = player.transform.position;
 		Vector3 poe = enemy.transform.position;
 		//2.减
-		Vector3 Cha = pool-poe;
+		Vector3 Cha = pop-poe;
 		//3.模
 		float mo = Mathf.Sqrt(Cha.x * Cha.x + Cha.y * Cha.y + Cha.z * Cha.z);
 
