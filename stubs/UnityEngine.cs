@@ -102,8 +102,8 @@ namespace UnityEngine {
 		public static HashSet<KeyCode> down = new HashSet<KeyCode> ();
 
 		public static void Press (int p, int b) {
-			down.Add ((KeyCode)(330 + b));
-			down.Add ((KeyCode)(330 + 20 * p + b));
+			down.Add (KeyCode.JoystickButton0 + b);
+			down.Add (KeyCode.JoystickButton0 + 20 * p + b);
 		}
 
 		public static bool GetKeyDown (KeyCode key) => down.Contains (key);
